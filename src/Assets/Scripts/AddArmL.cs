@@ -1,0 +1,26 @@
+using UnityEngine;
+
+public class AddArmL : MonoBehaviour
+{
+    public GameObject Arm;
+    public Animator ani;
+    public GameObject respawn;
+    public GameObject spawn;
+
+    private void OnTriggerEnter(Collider other)
+    {
+        if (other.gameObject.tag == "ArmLTrigger")
+        {
+            spawn.SetActive(true);
+            ani.SetBool("LArm", true);
+            Arm.SetActive(true);
+            Destroy(transform.parent.gameObject);
+        }
+        if (other.gameObject.tag == "KillBox")
+        {
+            transform.parent.gameObject.transform.position = respawn.transform.position;
+        }
+    }
+
+   
+}
