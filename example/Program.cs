@@ -63,7 +63,7 @@ public class Level
         child.AddComponent<Collider>();
         var part = child.AddComponent<T>();
         foreach (var field in typeof(T).GetFields())
-            field.SetValue(part, field.Name switch { "ani" => ani, "respawn" => respawn, "nav" => monster, "scream" => scream, "music" => music, _ => piece });
+            field.SetValue(part, field.Name switch { "ani" => ani, "respawn" => respawn, "nav" => monster, "scream" => scream, "music" => music, "spawn" => null, _ => piece });
         parts.LastOrDefault()?.GetType().GetField("spawn").SetValue(parts[^1], item);
         items.Add(item);
         pieces.Add(piece);
