@@ -24,7 +24,7 @@ for (int x = 1; x <= 3; x++)
 }
 level.Touch(5, "HeartTrigger");
 WriteLine($"5. heart: monster follows {level.follow.enabled}, music {level.music.isPlaying}, scream {level.scream.isPlaying}");
-SpinWait.SpinUntil(() => SceneManager.scene != null, 3000);
+Thread.Sleep(1500);
 WriteLine($"   a second later: scene {SceneManager.scene}");
 new GameObject().AddComponent<Restart>().Done();
 WriteLine($"6. Restart's Done: scene {SceneManager.scene}");

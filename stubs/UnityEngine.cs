@@ -11,7 +11,7 @@ namespace UnityEngine
 
         public static void Destroy(Object obj) => obj.destroyed = true;
 
-        public static implicit operator bool(Object obj) => obj is not null && !obj.destroyed;
+        public static implicit operator bool(Object obj) => obj is not null && !obj.destroyed && (obj is not Component c || c.gameObject && (c.transform.parent is null || c.transform.parent));
     }
 
     public class GameObject : Object
@@ -62,7 +62,7 @@ namespace UnityEngine
     public class MonoBehaviour : Behaviour
     {
         public void Invoke(string methodName, float time) =>
-            Task.Delay(TimeSpan.FromSeconds(time)).ContinueWith(_ => gameObject.SendMessage(methodName));
+            Task.Delay(TimeSpan.FromSeconds(time)).ContinueWith(_ => { if (this) gameObject.SendMessage(methodName); });
     }
 
     public class Animator : Behaviour

@@ -19,7 +19,7 @@ public class AddHeart : MonoBehaviour
             nav.GetComponent<Follow>().enabled = false;
             ani.SetBool("Heart", true);
             heart.SetActive(true);
-            Destroy(transform.parent.gameObject);
+            transform.parent.gameObject.SetActive(false);
         }
         if (other.gameObject.tag == "KillBox")
         {
