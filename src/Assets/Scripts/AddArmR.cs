@@ -16,9 +16,9 @@ public class AddArmR : MonoBehaviour
             Arm.SetActive(true);
             Destroy(transform.parent.gameObject);
         }
-        if (other.gameObject.tag == "KillBox")              
-        {                                                   
-            transform.parent.gameObject.transform.position = respawn.transform.position;       
+        if (other.gameObject.tag == "KillBox")
+        {
+            transform.parent.gameObject.transform.position = respawn.transform.position;
         }
     }
 
